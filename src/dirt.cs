@@ -1,0 +1,64 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays dirt sound above speed 18 and spawns dirt effects from this transform.
+/// </summary>
+public class dirt : MonoBehaviour {
+int rand;
+public GameObject dirt_sound;
+public GameObject dirts;
+public GameObject dirts_nnight;
+int player_view;
+private RaycastHit hits;
+
+	// Use this for initialization
+	void Start () {
+	dirt_sound.gameObject.SetActive(false);
+	rand=1;
+	// PUL is read once at Start; a later change takes effect only after reload.
+	player_view = PlayerPrefs.GetInt("PUL");
+	
+	}
+
+	// Update is called once per frame
+	void Update () {
+	bool condition1=true;
+	if(Time.frameCount % 20 ==0)
+	{
+	// At exactly 18 neither branch runs, so the sound keeps its previous state.
+	if(CarControllerV2.Speed < 18)
+		{
+		dirt_sound.gameObject.SetActive(false);
+		}
+	if(CarControllerV2.Speed > 18)
+	{
+	dirt_sound.gameObject.SetActive(true);
+	}
+	}
+	if(player_view==1 & PAUSE.PAUSES == false)
+	{
+	// rand cycles 0..11, so an effect spawns at most once every 12 frames, for example 5 per
+	// second at 60 fps.
+	rand=rand+1;
+		if(rand >11)
+		{
+			rand=0;
+		}
+	if(rand == 0 && CarControllerV2.Speed > 18  && CarChange.selectScreen == false && 
+	DIRTLINE.ONDIRT != 1 && CarControllerV2.EngineTORMOZZ != 1)
+	{
+	// Daytime without rain uses dirts; rain or night uses dirts_nnight, and both branches can
+	// spawn in one frame.
+	if(weather.DAYSS == condition1 & !weather.RAINS)
+	{
+	GameObject tewl = Instantiate(dirts, transform.position, transform.rotation) as GameObject;
+	}
+	if(weather.RAINS || weather.NIGHTT)
+	{
+	GameObject tewl = Instantiate(dirts_nnight, transform.position, transform.rotation) as GameObject;
+	}
+	}
+	}
+
+	}
+}

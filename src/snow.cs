@@ -1,0 +1,81 @@
+using UnityEngine;
+
+
+
+public class snow : MonoBehaviour
+
+{
+
+
+
+public GameObject dirts_nnight;
+
+public GameObject dirts;
+
+
+
+private int rand;
+
+
+
+public GameObject dirt_sound;
+
+
+
+private int player_view;
+private RaycastHit hits;
+
+	// Use this for initialization
+	void Start () {
+		dirt_sound.gameObject.SetActive(false);
+
+
+		rand =1;	
+
+
+		player_view=PlayerPrefs.GetInt("PARTICLES");
+
+
+	}
+	
+
+
+
+
+
+void Update()
+
+{
+
+
+
+
+
+
+if (Time.frameCount%20 == 0){
+
+    if (CarControllerV2.Speed < 25) {
+}         
+
+if (CarControllerV2.Speed > 25) {
+}       
+
+}
+
+
+
+
+
+			// The roll runs every frame. Above speed 25, about one frame in 7 spawns dirts at this
+			// transform.
+			rand = Random.Range(0, 7);
+			if (rand == 0 & CarControllerV2.Speed > 25){
+
+
+
+
+				Instantiate(dirts, transform.position, transform.rotation);			}
+			
+
+}
+}
