@@ -247,8 +247,7 @@ public static int RAND_PARKING;
 /// <summary>
 /// Draws a full-screen box over everything while a scene is loading. Tip skin: KK picks the skin,
 /// and SOVET7 is the fallback when KK is outside 1 to 10. Every assignment shown here uses
-/// Random.Range(1,10), whose integer form excludes the upper bound, so KK is 1 to 9 and the SOVET10
-/// branch is not reached from this file.
+/// Random.Range(1,11), whose integer form excludes the upper bound, so KK is 1 to 10.
 /// </summary>
 void OnGUI () {
     	if (LOADING == 1)
@@ -288,9 +287,8 @@ void Start()
 		park_check.FINISH_PARK = 0;
 		Parkovka.PARK_FAILED = 0;
 
-		// Startup volume mapping: 0 gives 0.3, 1 gives 0.6 and 2 gives 0.7. Stepping up to level 2
-		// on the options screen applies 0.9 instead. Any other stored value leaves
-		// AudioListener.volume unchanged.
+		// Startup volume mapping: 0 gives 0.3, 1 gives 0.6 and 2 gives 0.7, as the options steps do.
+		// Any other stored value leaves AudioListener.volume unchanged.
 		if(PlayerPrefs.GetInt("SOUND_VOLUME")== 0)
 			{
 				AudioListener.volume = 0.3f;
@@ -435,6 +433,7 @@ void Start()
 			PlayerPrefs.SetInt("SUTKI", 1);
 			PlayerPrefs.SetInt("ANIMALS", 1);
 			PlayerPrefs.SetInt("SOUND_VOLUME", 1);
+			AudioListener.volume = 0.6f;
 			PlayerPrefs.SetInt("SOUND_RADIO", 1);
         
 
@@ -1108,7 +1107,7 @@ void Start()
 						AudioSource.PlayClipAtPoint(Click, new Vector3(0, 1f, -10));
 						PlayerPrefs.SetInt("SOUND_VOLUME", 2);
 						Player_sound_volume = 2;
-						AudioListener.volume = 0.9f;
+						AudioListener.volume = 0.7f;
 						OPTIONS_SOUND_VOLUME_LOW.SetActive(false);
 						OPTIONS_SOUND_VOLUME_MED.SetActive(false);
 						OPTIONS_SOUND_VOLUME_HIGH.SetActive(true);
@@ -1239,7 +1238,7 @@ void Start()
 						PlayerPrefs.SetInt("SUTKI", 0);
 						player_SUTKI = 0;
 						OPTIONS_SUTKI_VERYLOW.SetActive(true);
-						OPTIONS_SUTKI_LOW.SetActive(true);
+						OPTIONS_SUTKI_LOW.SetActive(false);
 						OPTIONS_SUTKI_MED.SetActive(false);
 						OPTIONS_SUTKI_HIGH.SetActive(false);
 						return;
@@ -1775,15 +1774,15 @@ void Start()
 						WEATHER_SUNNY_SELECT = 1;
 							// The loading tip is chosen before the level load starts, so OnGUI can
 							// draw it while the load runs.
-							KK = Random.Range (1,10);
+							KK = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;
-								// The parking spot index is 1 to 4, because the integer upper
+								// The parking spot index is 1 to 5, because the integer upper
 								// bound is exclusive. It is drawn only in parking mode.
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								// The scene follows the region flag: Syberia loads GAME_SNOW, Ural
 								// loads GAME and Kamchatka loads GAME_KAM. The region flags are
@@ -1795,7 +1794,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME");
 							}
@@ -1804,7 +1803,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_KAM");
 							}
@@ -1819,13 +1818,13 @@ void Start()
 					{
 						AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 						WEATHER_FOG_SELECT = 1;
-							KK = Random.Range (1,10);
+							KK = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_SNOW");
 							}		
@@ -1834,7 +1833,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME");
 							}
@@ -1843,7 +1842,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_KAM");
 							}
@@ -1860,11 +1859,11 @@ void Start()
 						{
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							WEATHER_SNOW_SELECT = 1;
-							KK = Random.Range (1,10);
+							KK = Random.Range (1,11);
 							LOADING = 1;
 							if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 							{
-								RAND_PARKING = Random.Range (1, 5);
+								RAND_PARKING = Random.Range (1, 6);
 							}
 							Application.LoadLevel("GAME_SNOW");
 							return;
@@ -1881,12 +1880,12 @@ void Start()
 						{
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							WEATHER_RAIN_SELECT = 1;
-							KK = Random.Range (1,10);
+							KK = Random.Range (1,11);
 							if(LOCATION_URAL_SELECT == 1)
 							{
 								LOADING = 1;
-								// On this path RAND_PARKING is drawn whatever the current mode is.
-								RAND_PARKING = Random.Range (1, 5);
+								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
+									RAND_PARKING = Random.Range (1, 6);
 								Application.LoadLevel("GAME");
 							}
 							if(LOCATION_KAMCHATKA_SELECT == 1)
@@ -1894,7 +1893,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_KAM");
 							}
@@ -1939,13 +1938,13 @@ void Start()
 							TIME_back.SetActive(false);
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							LOADING = 1; 
-							KK = Random.Range (1,10);
+							KK = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_SNOW");
 							}		
@@ -1954,7 +1953,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME");
 							}
@@ -1963,7 +1962,7 @@ void Start()
 								LOADING = 1;
 								if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 								{
-									RAND_PARKING = Random.Range (1, 5);
+									RAND_PARKING = Random.Range (1, 6);
 								}
 								Application.LoadLevel("GAME_KAM");
 							}
@@ -2181,6 +2180,8 @@ void Start()
 			// AREA_SELECT, so it acts once.
 			if(Input.GetKey (KeyCode.Escape))
 				{
+					RUS.SetActive(true);
+					ENG.SetActive(true);
 					TO_GARAGE.SetActive(true);
 					Start_Game.SetActive(true);
 					More.SetActive(true);
