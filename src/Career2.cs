@@ -133,9 +133,7 @@ public class Career2 : MonoBehaviour {
 				if (PlayerPrefs.GetInt("CARRER2") == 5 )
 					{
 						PlayerPrefs.SetInt("MONEY",PlayerPrefs.GetInt("MONEY")-2000);
-					    // This race sets mode 1 instead of 2. On the next visit to this screen,
-					    // Start resets the weather to day because of it.
-					    CARRER_MODE=1;
+					    CARRER_MODE=2;
 						CARRER_RACE=6;
 					}
 				if (PlayerPrefs.GetInt("CARRER2") == 6 )
@@ -288,7 +286,7 @@ public class Career2 : MonoBehaviour {
 		RACE3.SetActive(true);
 		HOW_MONEY=0;
 		START_RACE.renderer.material.color = Color.gray;
-		if ( PlayerPrefs.GetInt("MONEY") > 1299 & PlayerPrefs.GetInt("CAR1") == 0 ) 
+		if ( PlayerPrefs.GetInt("MONEY") > 1399 & PlayerPrefs.GetInt("CAR1") == 0 ) 
 				{		
 				HOW_MONEY=1;
 				START_RACE.renderer.material.color = Color.white;
@@ -299,7 +297,7 @@ public class Career2 : MonoBehaviour {
 		RACE4.SetActive(true);
 		HOW_MONEY=0;
 		START_RACE.renderer.material.color = Color.gray;
-		if ( PlayerPrefs.GetInt("MONEY") > 1499 & PlayerPrefs.GetInt("CAR3") == 0 ) 
+		if ( PlayerPrefs.GetInt("MONEY") > 1599 & PlayerPrefs.GetInt("CAR3") == 0 ) 
 				{		
 				HOW_MONEY=1;
 				START_RACE.renderer.material.color = Color.white;

@@ -233,10 +233,10 @@ public class Career3 : MonoBehaviour {
 			if(PlayerPrefs.GetInt("CARRER3") == 0){
 				RACE1.SetActive(true);
 				// Each stage starts greyed out. It unlocks only when MONEY is above its threshold
-				// and the listed CAR pref is 0; "> 99" means at least 100.
+				// and the listed CAR pref is 0; "> 2999" means at least 3000, the fee.
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 99 && PlayerPrefs.GetInt("CAR1") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 2999 && PlayerPrefs.GetInt("CAR1") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -244,7 +244,7 @@ public class Career3 : MonoBehaviour {
 				RACE2.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 199 && PlayerPrefs.GetInt("CAR2") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 3199 && PlayerPrefs.GetInt("CAR2") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -252,7 +252,7 @@ public class Career3 : MonoBehaviour {
 				RACE3.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 299 && PlayerPrefs.GetInt("CAR1") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 3499 && PlayerPrefs.GetInt("CAR1") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -260,7 +260,7 @@ public class Career3 : MonoBehaviour {
 				RACE4.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 499 && PlayerPrefs.GetInt("CAR3") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 3999 && PlayerPrefs.GetInt("CAR3") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -268,7 +268,7 @@ public class Career3 : MonoBehaviour {
 				RACE5.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 799 && PlayerPrefs.GetInt("CAR4") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 4499 && PlayerPrefs.GetInt("CAR4") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -276,7 +276,7 @@ public class Career3 : MonoBehaviour {
 				RACE6.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 999 && PlayerPrefs.GetInt("CAR4") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 4799 && PlayerPrefs.GetInt("CAR4") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -284,7 +284,7 @@ public class Career3 : MonoBehaviour {
 				RACE7.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 1199 && PlayerPrefs.GetInt("CAR5") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 4999 && PlayerPrefs.GetInt("CAR5") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -292,7 +292,7 @@ public class Career3 : MonoBehaviour {
 				RACE8.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 1499 && PlayerPrefs.GetInt("CAR6") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 5499 && PlayerPrefs.GetInt("CAR6") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -300,7 +300,7 @@ public class Career3 : MonoBehaviour {
 				RACE9.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 1799 && PlayerPrefs.GetInt("CAR6") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 5799 && PlayerPrefs.GetInt("CAR6") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -308,7 +308,7 @@ public class Career3 : MonoBehaviour {
 				RACE10.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 1999 && PlayerPrefs.GetInt("CAR7") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 5999 && PlayerPrefs.GetInt("CAR7") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -316,7 +316,7 @@ public class Career3 : MonoBehaviour {
 				RACE11.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 2199 && PlayerPrefs.GetInt("CAR8") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 6199 && PlayerPrefs.GetInt("CAR8") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -324,7 +324,7 @@ public class Career3 : MonoBehaviour {
 				RACE12.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 2499 && PlayerPrefs.GetInt("CAR8") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 6499 && PlayerPrefs.GetInt("CAR8") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -332,7 +332,7 @@ public class Career3 : MonoBehaviour {
 				RACE13.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 2799 && PlayerPrefs.GetInt("CAR9") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 6799 && PlayerPrefs.GetInt("CAR9") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -340,7 +340,7 @@ public class Career3 : MonoBehaviour {
 				RACE14.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 2999 && PlayerPrefs.GetInt("CAR9") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 6999 && PlayerPrefs.GetInt("CAR9") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -348,7 +348,7 @@ public class Career3 : MonoBehaviour {
 				RACE15.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 3199 && PlayerPrefs.GetInt("CAR10") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 7499 && PlayerPrefs.GetInt("CAR10") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -356,7 +356,7 @@ public class Career3 : MonoBehaviour {
 				RACE16.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 3499 && PlayerPrefs.GetInt("CAR10") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 7999 && PlayerPrefs.GetInt("CAR10") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
@@ -364,7 +364,7 @@ public class Career3 : MonoBehaviour {
 				RACE17.SetActive(true);
 				HOW_MONEY = 0;
 				START_RACE.renderer.material.color = Color.gray;
-				if(PlayerPrefs.GetInt("MONEY") > 3999 && PlayerPrefs.GetInt("CAR11") == 0){
+				if(PlayerPrefs.GetInt("MONEY") > 8999 && PlayerPrefs.GetInt("CAR11") == 0){
 					HOW_MONEY = 1; START_RACE.renderer.material.color = Color.white;
 				}
 			}
