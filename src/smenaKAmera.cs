@@ -263,6 +263,11 @@ if(CarChange.CAR_SELECTED == 10)
 camera12.GetComponent<Camera>().enabled = false;
                         camera1.GetComponent<Camera>().enabled = true;
                     }
+if(DOSTAVKA_MODE.DOSTAVKA_MODES == 1)
+                    {
+camera13.GetComponent<Camera>().enabled = false;
+                        camera1.GetComponent<Camera>().enabled = true;
+                    }
 
 if(Menu.RAND_PARKING == 1)
                     {
@@ -312,27 +317,27 @@ camera18.enabled = false; }
 	VIEW=1;
 	camera1.enabled = true;
 	camera2.enabled = false;
-	// Escape uses a different car-to-camera mapping than the sync blocks: 1..4 disable
-	// camera2..camera5, 5 skips camera6, 11 disables camera13.
+	// Escape turns off the cab camera of the selection as the sync blocks map it: truck N has
+	// camera N+2, delivery camera13.
 	if(CarChange.CAR_SELECTED == 1)
-                    {
-		camera1.enabled = true;
-		camera2.enabled = false;
-		}
-	if(CarChange.CAR_SELECTED == 2)
                     {
 		camera1.enabled = true;
 		camera3.enabled = false;
 		}
-	if(CarChange.CAR_SELECTED == 3)
+	if(CarChange.CAR_SELECTED == 2)
                     {
 		camera1.enabled = true;
 		camera4.enabled = false;
 		}
-	if(CarChange.CAR_SELECTED == 4)
+	if(CarChange.CAR_SELECTED == 3)
                     {
 		camera1.enabled = true;
 		camera5.enabled = false;
+		}
+	if(CarChange.CAR_SELECTED == 4)
+                    {
+		camera1.enabled = true;
+		camera6.enabled = false;
 		}
 	if(CarChange.CAR_SELECTED == 5)
                     {
@@ -394,10 +399,9 @@ if(Menu.RAND_PARKING == 5)
                         camera1.enabled = true;
 camera18.enabled = false;
                     }
-// In delivery mode Escape turns off camera6, not camera13.
 if(DOSTAVKA_MODE.DOSTAVKA_MODES == 1)
                     {
-                        camera6.GetComponent<Camera>().enabled = false;
+                        camera13.GetComponent<Camera>().enabled = false;
                         camera1.GetComponent<Camera>().enabled = true;
                     }
 return;
