@@ -276,6 +276,7 @@ public class ORIENTATION : MonoBehaviour {
 					SmenaKamera.VIEW = 1;
 					CarControllerV2.Speed = 0;
 					SHOW_TIMEOUT.SetActive (true);
+					RELOAD.SetActive (true);
 		}
 		
 		if (Menu.ORIENT_MODE == 1)
@@ -289,7 +290,7 @@ public class ORIENTATION : MonoBehaviour {
 				second = 30;
 			}
 			
-			if (CHECK < 4 && !CarChange.selectScreen)
+			if (CH < 4 && !CarChange.selectScreen)
 			{
 				if (CarChange.SHOW_FLAG == 1)
 				{

@@ -43,8 +43,8 @@ void OnGUI()
 {
 if(Menu.SEARCH_MODE==1)
 {
-// At 100 finds the texts are no longer updated, so they keep showing 99/100.
-if(FINDS < 100)
+// Past 100 finds the texts are no longer updated, so they keep showing 100/100.
+if(FINDS <= 100)
 {
 FIND_GUI1.GetComponent<GUIText>().guiText.enabled = true;
 FIND_GUI1 = FIND_GUI1.GetComponent<GUIText>();
