@@ -21,9 +21,9 @@ public class DESTROY_ST : MonoBehaviour {
 				// COLIISION is static and is only ever set to 1 here; this class never clears it.
 				COLIISION = 1;
 				
-				// Two copies of thePrefab spawn, 2 and 6 units above the object.
+				// thePrefab spawns 2 units above the object, the spark thePrefab2 6 units above.
 				GameObject instantiatedPrefab = Instantiate(thePrefab, transform.position + new Vector3(0, 2, 0), transform.rotation) as GameObject;
-				GameObject instantiatedPrefab2 = Instantiate(thePrefab, transform.position + new Vector3(0, 6, 0), transform.rotation) as GameObject;
+				GameObject instantiatedPrefab2 = Instantiate(thePrefab2, transform.position + new Vector3(0, 6, 0), transform.rotation) as GameObject;
  
 				gameObject.AddComponent("Rigidbody");
 				gameObject.rigidbody.AddForce(Vector3.up * 10); 

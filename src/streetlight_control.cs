@@ -18,7 +18,7 @@ public class streetlight_control : MonoBehaviour {
     void Start()
     {		
     		bool HH = true;
-			COLLISION = 0;
+			DESTROY_ST.COLIISION = 0;
     		SPARK = 0;
     		LIGHT.SetActive(false);
     		SPRITE.SetActive(false);

@@ -93,8 +93,7 @@ else if (CarControllerV2.Speed<15)
 {water_splash__AUDIO.SetActive(false);}
 
 		if (rand == 0 & CarControllerV2.Speed > 15){//3
-			// The integer Range(-1, 1) gives only -1 or 0 for y and z.
-			rands = new Vector3(Random.Range(-0.5f, 0.5f), Random.Range(-1, 1), Random.Range(-1, 1));
+			rands = new Vector3(Random.Range(-0.5f, 0.5f), Random.Range(-1f, 1f), Random.Range(-1f, 1f));
 
 			
 			

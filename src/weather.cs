@@ -319,7 +319,7 @@ bool a = true;
 				
 				TIMER_SHOW = 0;
 				UTOPIL.SetActive(true);
-	            CarControllerV2.canControls = 0;
+	            CarControllerV2.canControls = 1;
 				camera.GetComponent<GUILayer>().enabled = false;
 				
          }

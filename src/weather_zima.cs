@@ -79,8 +79,8 @@ public class weather_zima : MonoBehaviour {
 
 
 		
-		// Animals setting 1 hides them; any other value leaves them as placed.
-		if (PlayerPrefs.GetInt("ANIMALS") == 1)
+		// Animals setting 0 hides them; any other value leaves them as placed.
+		if (PlayerPrefs.GetInt("ANIMALS") == 0)
         {
 			ANIMALS.SetActive(false);
 		}
@@ -100,7 +100,7 @@ public class weather_zima : MonoBehaviour {
 		// Both snow meshes start off and are turned on only when snow is chosen.
 		RAIN_MESH.SetActive(false);
 		RAIN_MESH2.SetActive(false);
-		// car1 to car8 get their matching dirt textures.
+		// car1 to car9 get their matching dirt textures.
 		car1.mainTexture = DIRTSSSS; 
 		car222.mainTexture = DIRTSSSS2; 
 		car3.mainTexture = DIRTSSSS3; 
@@ -109,6 +109,7 @@ public class weather_zima : MonoBehaviour {
 		car6.mainTexture = DIRTSSSS6; 
 		car7.mainTexture = DIRTSSSS7; 
 		car8.mainTexture = DIRTSSSS8; 
+		car9.mainTexture = DIRTSSSS9; 
 		
 		
 		// Turning bloom on lowers the daylight intensity from 0.7 to 0.5.
