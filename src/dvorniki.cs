@@ -125,8 +125,7 @@ private int car_select;
 if(Physics.Raycast(ray, out hit)){
 			if (hit.collider.gameObject == button){
 				// The car index is re-read from PlayerPrefs on every click. Index N drives
-				// wiper*_car(N+1) for 0 to 7, and index 9 drives car9. No branch here handles
-				// index 8.
+				// wiper*_car(N+1).
 				car_select = PlayerPrefs.GetInt("SELECT_CAR");
 
 
@@ -199,15 +198,15 @@ if(Physics.Raycast(ray, out hit)){
 				wiper1_car8.GetComponent<Animator>().enabled=false;
 				wiper2_car8.GetComponent<Animator>().enabled=false;}
 
-				if (car_select==9){
+				if (car_select==8){
 				wiper1_car9.GetComponent<Animator>().enabled=false;
 				wiper2_car9.GetComponent<Animator>().enabled=false;}
 
-				if (car_select==10){
+				if (car_select==9){
 				wiper1_car10.GetComponent<Animator>().enabled=false;
 				wiper2_car10.GetComponent<Animator>().enabled=false;}
 
-				if (car_select==11){
+				if (car_select==10){
 				wiper1_car11.GetComponent<Animator>().enabled=false;
 				wiper2_car11.GetComponent<Animator>().enabled=false;}
 
@@ -267,15 +266,15 @@ if(Physics.Raycast(ray, out hit)){
 						wiper1_car8.GetComponent<Animator>().enabled=true;
 						wiper2_car8.GetComponent<Animator>().enabled=true;}
 
-						if (car_select==9){
+						if (car_select==8){
 						wiper1_car9.GetComponent<Animator>().enabled=true;
 						wiper2_car9.GetComponent<Animator>().enabled=true;}
 
-						if (car_select==10){
+						if (car_select==9){
 						wiper1_car10.GetComponent<Animator>().enabled=true;
 						wiper2_car10.GetComponent<Animator>().enabled=true;}
 
-						if (car_select==11){
+						if (car_select==10){
 						wiper1_car11.GetComponent<Animator>().enabled=true;
 						wiper2_car11.GetComponent<Animator>().enabled=true;}
 			}
