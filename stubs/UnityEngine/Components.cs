@@ -45,7 +45,7 @@ namespace UnityEngine
 		public Sprite sprite;
 	}
 
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2 }
 
 	public class Camera : Behaviour
 	{
@@ -78,7 +78,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public float intensity = 1f;
-		public Color color = Color.white;
 	}
 
 	public class Animator : Behaviour { }
@@ -104,14 +103,12 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool mute;
-		public bool loop;
 		public float volume = 1f;
 		bool playing;
 		/// <summary>Host API: the clips played at a point, in order.</summary>
 		public static readonly List<AudioClip> played = new List<AudioClip>();
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { played.Add(clip); }
 		public void Play() { playing = clip != null; }
-		public void Stop() { playing = false; }
 		public bool isPlaying { get { return playing && enabled && gameObject.activeInHierarchy; } }
 		/// <summary>Host API: the clip has played to its end.</summary>
 		public void Finish() { playing = false; }
@@ -124,15 +121,11 @@ namespace UnityEngine
 
 	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
 	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public float mass = 1f;
-		public bool isKinematic;
-		public Vector3 centerOfMass;
 		public RigidbodyInterpolation interpolation;
 		public CollisionDetectionMode collisionDetectionMode;
 		/// <summary>The forces added since the body was made: force and the point it acts at.</summary>
@@ -157,8 +150,6 @@ namespace UnityEngine
 	public struct WheelHit
 	{
 		public Vector3 point;
-		public Vector3 normal;
-		public Collider collider;
 	}
 
 	public class WheelCollider : Collider
@@ -170,10 +161,9 @@ namespace UnityEngine
 		public float steerAngle;
 		/// <summary>Host API: where the wheel touches the ground, or null in the air.</summary>
 		public Vector3? groundPoint;
-		public bool isGrounded { get { return groundPoint.HasValue; } }
 		public bool GetGroundHit(out WheelHit hit)
 		{
-			hit = new WheelHit { point = groundPoint ?? Vector3.zero, normal = Vector3.up };
+			hit = new WheelHit { point = groundPoint ?? Vector3.zero };
 			return groundPoint.HasValue;
 		}
 	}
@@ -181,9 +171,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject;
-		public Collider collider;
-		public Rigidbody rigidbody;
 		public Vector3 relativeVelocity;
-		public Transform transform { get { return gameObject.transform; } }
 	}
 }

@@ -60,7 +60,6 @@ namespace UnityEngine
 			v = new Vector3(v.x, v.y * cx - v.z * sx, v.y * sx + v.z * cx);
 			return new Vector3(v.x * cy + v.z * sy, v.y, -v.x * sy + v.z * cy);
 		}
-		public static Quaternion Inverse(Quaternion q) { return q; }
 		/// <summary>Undoes the rotation of <c>q</c> on <c>v</c>.</summary>
 		public static Vector3 InverseRotate(Quaternion q, Vector3 v)
 		{
@@ -77,7 +76,6 @@ namespace UnityEngine
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 		public static Color white { get { return new Color(1, 1, 1); } }
-		public static Color black { get { return new Color(0, 0, 0); } }
 		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
 		public static Color green { get { return new Color(0, 1, 0); } }
 		public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f); } }
@@ -114,14 +112,12 @@ namespace UnityEngine
 		public Collider collider;
 		public Vector3 point;
 		public float distance;
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public static class Mathf
 	{
 		public const float Deg2Rad = (float)(Math.PI / 180.0);
 		public const float Rad2Deg = (float)(180.0 / Math.PI);
-		public const float PI = (float)Math.PI;
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Abs(float f) { return Math.Abs(f); }

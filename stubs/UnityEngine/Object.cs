@@ -154,7 +154,6 @@ namespace UnityEngine
 				position = p;
 			}
 		}
-		public int childCount { get { return children.Count; } }
 
 		public Vector3 position
 		{

@@ -27,7 +27,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { int v; return ints.TryGetValue(key, out v) ? v : defaultValue; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
-		public static bool HasKey(string key) { return ints.ContainsKey(key); }
 		public static void DeleteAll() { ints.Clear(); }
 		public static void Save() { }
 		/// <summary>Host API: a copy of what is kept.</summary>
@@ -42,10 +41,9 @@ namespace UnityEngine
 		public static float time;
 		public static float timeScale = 1f;
 		public static float deltaTime { get { return step * timeScale; } }
-		public static float fixedDeltaTime = step;
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, Space = 32 }
+	public enum KeyCode { None = 0, Escape = 27 }
 
 	public static class Input
 	{
