@@ -100,12 +100,13 @@ public class DOSTAVKA_MODE : MonoBehaviour {
 			if (Input.GetMouseButtonUp(0))
 			{
 				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-				if (Physics.Raycast(ray, out hit) && hit.collider.gameObject == RELOAD)
+				bool hits = Physics.Raycast(ray, out hit);
+				if (hits && hit.collider.gameObject == RELOAD)
 				{
 					Application.LoadLevel(Application.loadedLevel);
 					return;
 				}
-				if (Physics.Raycast(ray, out hit) && hit.collider.gameObject == EXIT_TIMEOUT)
+				if (hits && hit.collider.gameObject == EXIT_TIMEOUT)
 				{
 					Application.LoadLevel(0);
 					return;
