@@ -53,6 +53,11 @@ public class CarControllerV2 : MonoBehaviour {
 			brake = -throttle * BrakeTorque;
 			throttle = 0;
 		}
+		// A result screen locks the controls (canControls 1): the truck brakes and stays stopped.
+		if (canControls == 1)
+		{
+			brake = BrakeTorque;
+		}
 		// Deep water (waterline) brakes the truck.
 		if (EngineTORMOZ == 1)
 		{

@@ -1,14 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// On the truck: counts the driven truck's hard hits in DAMAGES1 and asks STEKLO for the cracked
-/// glass.
+/// On the truck: counts the driven truck's hard hits in DAMAGES1, shows the damage sign and asks
+/// STEKLO for the cracked glass.
 /// </summary>
 public class DAMAGE : MonoBehaviour {
 
 	public static int DAMAGES1;
 	// Speed of the hit in km/h above which it counts.
 	public float HARD_HIT = 30f;
+	public GameObject DAMAGE_LEVEL;
 
 	void Start()
 	{
@@ -20,6 +21,7 @@ public class DAMAGE : MonoBehaviour {
 		if (GetComponent<CarControllerV2>().canControl && other.relativeVelocity.magnitude * 3.6f > HARD_HIT)
 		{
 			DAMAGES1++;
+			DAMAGE_LEVEL.SetActive(true);
 			STEKLO.TRESHINA = 1;
 		}
 	}

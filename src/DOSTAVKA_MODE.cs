@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Delivery mode, ORIENTATION's twin: the delivery checkpoints counted in CH (4 is delivered), a
 /// countdown, a win screen whose OK pays and loads the menu, and a time-out screen with reload and
-/// exit.
+/// exit, shown too when the cargo is lost.
 /// </summary>
 public class DOSTAVKA_MODE : MonoBehaviour {
 
@@ -63,7 +63,8 @@ public class DOSTAVKA_MODE : MonoBehaviour {
 			{
 				DOSTAVKATIME_GUI.guiText.enabled = true;
 			}
-			if (Checkpoint.OP > 0)
+			// Lost cargo ends the run: no more checkpoints count.
+			if (Checkpoint.OP > 0 && proverkaGRUZ.LOST == 0)
 			{
 				CH++;
 				DOST = CH;
@@ -89,7 +90,8 @@ public class DOSTAVKA_MODE : MonoBehaviour {
 			}
 		}
 
-		if (TIME_OUT == 1 && waterline.SHOW_WATER_LEVEl != 2)
+		// Timed out or the cargo lost: the time-out screen, over the cargo-lost image when lost.
+		if ((TIME_OUT == 1 || proverkaGRUZ.LOST == 1) && waterline.SHOW_WATER_LEVEl != 2)
 		{
 			DOSTAVKATIME_GUI.guiText.enabled = false;
 			camera.GetComponent<GUILayer>().enabled = false;

@@ -280,6 +280,7 @@ void Start()
 		// fresh run.
 		DOSTAVKA_MODE.CH = 0;
 		DOSTAVKA_MODE.TIME_OUT = 0;
+		proverkaGRUZ.LOST = 0;
 		
 		ORIENTATION.CH = 0;
 		ORIENTATION.TIME_OUT = 0;
@@ -310,6 +311,12 @@ void Start()
 				
 		Career.CARRER_MODE = 0;
 		Career.CARRER_RACE = 0;
+		Career2.CARRER_MODE = 0;
+		Career2.CARRER_RACE = 0;
+		Career3.CARRER_MODE = 0;
+		Career3.CARRER_RACE = 0;
+		CARRER_MODE.TIME_OUT = 0;
+		RAND_PARKING = 0;
 		// Materials are shared assets. A texture swapped on them in another scene stays until it
 		// is reset here.
 		CAR_GLASS.mainTexture = CAR_GLASS_NORM;
@@ -636,13 +643,13 @@ void Start()
 				{
 					if(SHOW_BUY_WINDOW == 1)
 					{
-						// Prices: Syberia costs 5000 and needs more than 4999. At exactly 4999
-						// neither colour branch runs, so the button keeps its previous colour.
+						// Prices: Syberia costs 5000 and needs more than 4999; below that the
+						// button is grey.
 						if (PlayerPrefs.GetInt("MONEY") > 4999)
 						{
 							BUY1_YES.GetComponent<Renderer>().material.color = Color.white;
 						}
-						if (PlayerPrefs.GetInt("MONEY") < 4999)
+						if (PlayerPrefs.GetInt("MONEY") < 5000)
 						{
 							BUY1_YES.GetComponent<Renderer>().material.color = Color.gray;
 						}
@@ -700,12 +707,12 @@ void Start()
 					if(SHOW_BUY_WINDOW2 == 1)
 					{
 						// Kamchatka costs 10000 and needs more than 9999. The colour rule is the
-						// same as for Syberia, with 9999 as the unchanged case.
+						// same as for Syberia.
 						if (PlayerPrefs.GetInt("MONEY") > 9999)
 						{
 							BUY2_YES.GetComponent<Renderer>().material.color = Color.white;
 						}
-						if (PlayerPrefs.GetInt("MONEY") < 9999)
+						if (PlayerPrefs.GetInt("MONEY") < 10000)
 						{
 							BUY2_YES.GetComponent<Renderer>().material.color = Color.gray;
 						}

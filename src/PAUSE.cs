@@ -61,8 +61,9 @@ public class PAUSE : MonoBehaviour
 	{
 		
 		// Escape pauses only when no result screen from any mode (delivery, orientation, parking,
-		// finish line, water, lost cargo) is showing; the same list guards the pause button below.
-		if (Input.GetKeyUp(KeyCode.Escape) && !CarChange.selectScreen && DOSTAVKA_MODE.CH != 4 && ORIENTATION.CH != 4 && Parkovka.PARK_FAILED == 0 && park_check.FINISH_PARK == 0 && DOSTAVKA_MODE.TIME_OUT == 0 && ORIENTATION.TIME_OUT == 0 && CheckFinish.FINISH_LINE == 0 && waterline.SHOW_WATER_LEVEl != 2 && proverkaGRUZ.LOST == 0)
+		// finish line, career time-out, water, lost cargo) is showing; the same list guards the pause
+		// button below.
+		if (Input.GetKeyUp(KeyCode.Escape) && !CarChange.selectScreen && DOSTAVKA_MODE.CH != 4 && ORIENTATION.CH != 4 && Parkovka.PARK_FAILED == 0 && park_check.FINISH_PARK == 0 && DOSTAVKA_MODE.TIME_OUT == 0 && ORIENTATION.TIME_OUT == 0 && CheckFinish.FINISH_LINE == 0 && CARRER_MODE.TIME_OUT == 0 && waterline.SHOW_WATER_LEVEl != 2 && proverkaGRUZ.LOST == 0)
 		{
 			PAUSES = true;
 			// Radio toggle is shown only when SOUND_RADIO is 1.
@@ -207,7 +208,7 @@ public class PAUSE : MonoBehaviour
 			}
 		}
 		
-		if(Input.GetMouseButtonUp(0) && !CarChange.selectScreen && DOSTAVKA_MODE.CH != 4 && ORIENTATION.CH != 4 && Parkovka.PARK_FAILED == 0 && park_check.FINISH_PARK == 0  && DOSTAVKA_MODE.TIME_OUT == 0 && ORIENTATION.TIME_OUT == 0 && CheckFinish.FINISH_LINE == 0 && waterline.SHOW_WATER_LEVEl != 2 && proverkaGRUZ.LOST == 0)
+		if(Input.GetMouseButtonUp(0) && !CarChange.selectScreen && DOSTAVKA_MODE.CH != 4 && ORIENTATION.CH != 4 && Parkovka.PARK_FAILED == 0 && park_check.FINISH_PARK == 0  && DOSTAVKA_MODE.TIME_OUT == 0 && ORIENTATION.TIME_OUT == 0 && CheckFinish.FINISH_LINE == 0 && CARRER_MODE.TIME_OUT == 0 && waterline.SHOW_WATER_LEVEl != 2 && proverkaGRUZ.LOST == 0)
 		{	
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == pause_button) 

@@ -55,9 +55,11 @@ void Update()
 if (Time.frameCount%20 == 0){
 
     if (CarControllerV2.Speed < 25) {
+       dirt_sound.gameObject.SetActive(false);
 }         
 
 if (CarControllerV2.Speed > 25) {
+      dirt_sound.gameObject.SetActive(true);
 }       
 
 }

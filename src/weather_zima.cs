@@ -79,6 +79,15 @@ public class weather_zima : MonoBehaviour {
 
 
 		
+		if (PlayerPrefs.GetInt("COLORFX") == 0)
+        {
+			PCScript5.enabled = false;
+		}
+		if (PlayerPrefs.GetInt("COLORFX") == 1)
+        {
+			PCScript5.enabled = true;
+		}
+
 		// Animals setting 0 hides them; any other value leaves them as placed.
 		if (PlayerPrefs.GetInt("ANIMALS") == 0)
         {
@@ -291,11 +300,11 @@ public class weather_zima : MonoBehaviour {
 			RAIN_MESH2.SetActive(true);
 		}
 		
-		// Update reads these static copies, and every instance's Start overwrites them.
-		DAYSS = DAYS;
-	    NIGHTT = NIGHT;
-		RAINS = RAIN;
-		FOGS = FOG;
+		// The shared scripts (dirt, shaders, street lights, water) read weather's static copies.
+		weather.DAYSS = DAYS;
+	    weather.NIGHTT = NIGHT;
+		weather.RAINS = RAIN;
+		weather.FOGS = FOG;
 		
 		
  

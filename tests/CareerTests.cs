@@ -262,7 +262,7 @@ public class CareerTests
 	[InlineData(1, "RELOAD", "GAME")]
 	[InlineData(2, "RELOAD", "GAME_SNOW")]
 	[InlineData(3, "ok_exit", "Menu")]
-	public void TimeOutOffersAReloadOfTheSceneAndAnExit(int ladder, string button, string requested)
+	public void TimeOutBrakesTheTruckRefusesPauseAndOffersAReloadOfTheSceneAndAnExit(int ladder, string button, string requested)
 	{
 		Started(ladder, 3);
 		Game g = GameScene();
@@ -273,6 +273,11 @@ public class CareerTests
 		Host.Frame();
 		Assert.True(g.race.SHOW_TIMEOUT.activeSelf && g.race.RELOAD.activeSelf && !g.race.win_img.activeSelf);
 		Assert.Equal(1, CarControllerV2.canControls);
+		Host.Frame();
+		Assert.Equal(1500f, GameObject.FindGameObjectsWithTag("Player")[0].GetComponent<CarControllerV2>().RearLeftWheel.brakeTorque);
+		Host.PressKey(KeyCode.Escape);
+		Host.Tap(g.pause.pause_button);
+		Assert.False(PAUSE.PAUSES);
 		Host.Tap(Obj(g.race, button));
 		Assert.Equal(requested, Host.LevelLoaded);
 		Assert.Equal(0, PlayerPrefs.GetInt(Keys[ladder]));

@@ -152,7 +152,7 @@ public class EffectsTests
 	public void FastTruckKnocksObjectsLampAndCracksGlass()
 	{
 		CarControllerV2 car = Truck(45);
-		car.gameObject.AddComponent<DAMAGE>();
+		Host.Fill(car.gameObject.AddComponent<DAMAGE>());
 		STEKLO glass = Host.Build<STEKLO>();
 		DESTROY_1 light = Host.Build<DESTROY_1>();
 		DESTROY_2 heavy = Host.Build<DESTROY_2>();
@@ -181,7 +181,8 @@ public class EffectsTests
 	public void KnockNeedsSpeedFifteenAndCrackNeedsThirtyEight(float kmh, bool freed, int damages)
 	{
 		CarControllerV2 car = Truck(kmh);
-		car.gameObject.AddComponent<DAMAGE>();
+		Host.Fill(car.gameObject.AddComponent<DAMAGE>());
+		car.GetComponent<DAMAGE>().DAMAGE_LEVEL.SetActive(false);
 		STEKLO glass = Host.Build<STEKLO>();
 		DESTROY_1 post = Host.Build<DESTROY_1>();
 		Host.Frame();
@@ -189,6 +190,7 @@ public class EffectsTests
 		Host.Frames(10);
 		Assert.Equal(freed, post.rigidbody != null);
 		Assert.Equal(damages, DAMAGE.DAMAGES1);
+		Assert.Equal(damages > 0, car.GetComponent<DAMAGE>().DAMAGE_LEVEL.activeSelf);
 		Assert.Equal(new Vector2(90, 90), glass.STEKLO2.mainTextureOffset);
 		Assert.Equal(0, STEKLO.TRESHINA);
 	}
@@ -216,7 +218,7 @@ public class EffectsTests
 	{
 		CarControllerV2 parked = Truck(0);
 		parked.canControl = false;
-		parked.gameObject.AddComponent<DAMAGE>();
+		Host.Fill(parked.gameObject.AddComponent<DAMAGE>());
 		GameObject log = Host.Box("log");
 		log.AddComponent<Rigidbody>().velocity = new Vector3(20, 0, 0);
 		Host.Frame();
@@ -238,6 +240,7 @@ public class EffectsTests
 		Host.Frames(201);
 		Assert.True(mud.dirt_sound.activeSelf);
 		Assert.True(slush.dirt_sound.activeSelf);
+		Assert.True(powder.dirt_sound.activeSelf);
 		Assert.True(Spawned("dirts", mud) >= 10);
 		Assert.True(Spawned("dirts", powder) > 0);
 		Assert.True(Spawned("dirts", slush) > 0);

@@ -16,7 +16,7 @@ public class GameModesTests
 		Menu.ORIENT_MODE = orient; DOSTAVKA_MODE.DOSTAVKA_MODES = delivery; PARKOVKA_MODE.PARKOVKA_MODES = parking;
 		Menu.SEARCH_MODE = search; Menu.FREERIDE_MODE = 0; Career.CARRER_MODE = 0;
 		ORIENTATION.MONEY_ADD = 0; DOSTAVKA_MODE.MONEY_ADDS = 0; PARKOVKA_MODE.MONEY_ADDS = 0;
-		waterline.SHOW_WATER_LEVEl = 0; PAUSE.PAUSES = false; proverkaGRUZ.LOST = 0;
+		waterline.SHOW_WATER_LEVEl = 0; PAUSE.PAUSES = false; proverkaGRUZ.LOST = 0; Checkpoint.OP = 0;
 		CarControllerV2.canControls = 0; CarChange.selectScreen = false; CarChange.SHOW_FLAG = orient;
 		Host.Open("GAME");
 		truck = Host.Box("truck");
@@ -188,6 +188,29 @@ public class GameModesTests
 		Assert.Equal(lost == 1, cargo.cargolost_img.activeSelf);
 		Assert.Equal(lost == 0, cargo.TRUECKMESH.activeSelf);
 		Assert.Equal(lost == 1, d.second == second);
+	}
+
+	// Lost cargo ends the run: later checkpoints neither count nor win, the truck is locked, and
+	// the time-out screen's reload and exit answer over the cargo-lost image; the menu clears it.
+	[Fact]
+	public void DeliveryLostCargoEndsTheRunWithReloadAndExit()
+	{
+		DOSTAVKA_MODE d = Delivery(5, 30, out proverkaGRUZ cargo);
+		Touch(Trigger<Checkpoint>(Host.Box("POINT")));
+		cargo.transform.parent = null;
+		cargo.transform.position = new Vector3(900, 900, 0);
+		Host.Frames(20);
+		for (int i = 0; i < 3; i++) Touch(Trigger<Checkpoint>(Host.Box("POINT" + i)));
+		Assert.Equal(1, DOSTAVKA_MODE.CH);
+		Assert.False(d.win_img.activeSelf);
+		Assert.True(cargo.cargolost_img.activeSelf && d.RELOAD.activeInHierarchy && d.EXIT_TIMEOUT.activeInHierarchy);
+		Assert.Equal(1, CarControllerV2.canControls);
+		Host.Tap(d.EXIT_TIMEOUT);
+		Assert.Equal("Menu", Host.LevelLoaded);
+		Assert.Equal(0, DOSTAVKA_MODE.MONEY_ADDS);
+		Host.Build<Menu>();
+		Host.Frame();
+		Assert.Equal(0, proverkaGRUZ.LOST);
 	}
 
 	[Theory]

@@ -21,7 +21,7 @@ public class GameSceneTests
 		Career.CARRER_MODE = race > 0 ? 1 : 0; Career.CARRER_RACE = race;
 		Career2.CARRER_MODE = Career3.CARRER_MODE = 0;
 		Menu.LOCATION_URAL_SELECT = 1; Menu.LOCATION_SYBERIA_SELECT = Menu.LOCATION_KAMCHATKA_SELECT = 0;
-		DOSTAVKA_MODE.CH = DOSTAVKA_MODE.TIME_OUT = ORIENTATION.CH = ORIENTATION.TIME_OUT = 0;
+		DOSTAVKA_MODE.CH = DOSTAVKA_MODE.TIME_OUT = ORIENTATION.CH = ORIENTATION.TIME_OUT = CARRER_MODE.TIME_OUT = 0;
 		Parkovka.PARK_FAILED = park_check.FINISH_PARK = CheckFinish.FINISH_LINE = 0;
 		waterline.SHOW_WATER_LEVEl = proverkaGRUZ.LOST = DAMAGE.DAMAGES1 = Checkpoint.OP = Checkpoint.SOBR = 0;
 		PAUSE.PAUSES = PAUSE.radio_control = PRIVOD.PRIVOD_SELECT = CarControllerV2.useDifferantial2 = false;
@@ -258,6 +258,29 @@ public class GameSceneTests
 		Host.Tap(pause.pause_button);
 		Assert.False(PAUSE.PAUSES);
 		Assert.Equal(1f, Time.timeScale);
+	}
+
+	// What a Syberia or Kamchatka race left through its time-out exit and a parking run left, then
+	// the menu's start and an Ural free ride in rain: one truck, its own cab camera, pause answers.
+	[Fact]
+	public void MenuStartClearsWhatTheLastRunLeft()
+	{
+		Left("free");
+		Career2.CARRER_MODE = 2; Career3.CARRER_MODE = 3; Career2.CARRER_RACE = Career3.CARRER_RACE = 1;
+		Menu.RAND_PARKING = 2; CARRER_MODE.TIME_OUT = 1;
+		Host.Open("Menu");
+		Menu menu = Host.Build<Menu>();
+		Host.Frame();
+		foreach (GameObject b in new[] { menu.Start_Game, menu.LOCATION_URAL, menu.FREERIDE, menu.TIME_DAY, menu.WEATHER_RAIN }) Host.Tap(b);
+		Assert.Equal("GAME", Host.LevelLoaded);
+		Build();
+		Assert.Equal(new[] { select.CAR1 }, Host.Objects.Where(o => o.tag == "Player" && o.activeSelf));
+		Drive(select.welcome_freeride);
+		CabView();
+		Assert.True(Cab(2).enabled);
+		Assert.False(Cab(15).enabled);
+		Host.PressKey(KeyCode.Escape);
+		Assert.True(PAUSE.PAUSES);
 	}
 
 	[Fact]

@@ -197,6 +197,18 @@ public class MenuTests
 		Assert.Equal(region == "LOCATION_SYBERIA" ? "010" : "001", Flags(Menu.LOCATION_URAL_SELECT, Menu.LOCATION_SYBERIA_SELECT, Menu.LOCATION_KAMCHATKA_SELECT));
 	}
 
+	[Theory]
+	[InlineData("SYBERIA_LOCK BUY1_YES", 4999)]
+	[InlineData("KAMJATKA_LOCK BUY2_YES", 9999)]
+	public void BuyButtonIsGreyExactlyWhenItsTapBuysNothing(string buy, int money)
+	{
+		Scene();
+		PlayerPrefs.SetInt("MONEY", money);
+		Tap("Start_Game " + buy);
+		Assert.Equal(Color.gray, G(buy.Split(' ')[1]).renderer.material.color);
+		Assert.Equal(money, PlayerPrefs.GetInt("MONEY"));
+	}
+
 	[Fact]
 	public void TooFewCoinsBuyNothingAndALockedRegionCantBePicked()
 	{

@@ -128,14 +128,18 @@ public class WorldTests
 	}
 
 	[Fact]
-	public void WinterNightSnowRunsBothSnowMeshesAndNightGlass()
+	public void WinterNightSnowRunsBothSnowMeshesNightGlassAndTheSharedNightWithColourOff()
 	{
 		Host.Open("GAME_SNOW");
 		Menu.TIME_NIGHT_SELECT = 1; Menu.WEATHER_SNOW_SELECT = 1;
 		PlayerPrefs.SetInt("SOUND_RADIO", 1);
+		weather.DAYSS = true; weather.NIGHTT = weather.RAINS = false; // an Ural day round before
 		weather_zima z = World<weather_zima>();
+		shaders tree = Host.Build<shaders>();
 		Host.Frame();
-		Assert.True(weather_zima.RAINS && weather_zima.NIGHTT && !weather_zima.DAYSS);
+		Assert.True(weather.RAINS && weather.NIGHTT && !weather.DAYSS);
+		Assert.Same(tree.HHH, tree.renderer.material);
+		Assert.False(z.PCScript5.enabled);
 		Assert.True(z.RAIN_MESH.activeSelf && z.RAIN_MESH2.activeSelf && z.NIGHTLIGHT.activeSelf);
 		Assert.False(z.DAYLIGHT.activeSelf || z.RAINLIGHT.activeSelf);
 		Assert.Same(z.skybox_night, RenderSettings.skybox);
