@@ -21,9 +21,11 @@ public class LANGUAGE_CARRER : MonoBehaviour {
 	
 	void Start()
 	{
-		// Ural is forced on before the checks, so its branch always runs; if another region flag
-		// is also 1, its later block overrides the region objects.
-		Menu.LOCATION_URAL_SELECT = 1;
+		// Ural is the region when no other one was chosen.
+		if (Menu.LOCATION_SYBERIA_SELECT == 0 && Menu.LOCATION_KAMCHATKA_SELECT == 0)
+		{
+			Menu.LOCATION_URAL_SELECT = 1;
+		}
 		
 		// Only 0 and 1 are handled; any other saved value leaves the captions as placed in the
 		// scene.

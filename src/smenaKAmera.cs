@@ -296,13 +296,14 @@ camera18.enabled = false;
                     }
 
 }
-// Any finish, failure, timeout, lost cargo, damage or water level 2 forces the main view; only
-// parking cameras are cleared, so car cameras stay enabled until the next sync.
+// Any finish, failure, timeout, lost cargo, damage or water level 2 forces the main view; camera2
+// and the parking cameras are cleared here, the other car cameras by the next sync.
 if(park_check.FINISH_PARK == 1 || Parkovka.PARK_FAILED == 1 || ORIENTATION.CH == 4 || ORIENTATION.TIME_OUT == 1 || DOSTAVKA_MODE.CH == 4 || DOSTAVKA_MODE.TIME_OUT == 1 || proverkaGRUZ.LOST == 1 
 || DAMAGE.DAMAGES1>0 || waterline.SHOW_WATER_LEVEl == 2)
 			{
 			VIEW=1;
                         camera1.enabled = true;
+                        camera2.enabled = false;
                         camera14.enabled = false;
 camera15.enabled = false;
 camera16.enabled = false;

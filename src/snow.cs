@@ -68,10 +68,10 @@ if (CarControllerV2.Speed > 25) {
 
 
 
-			// The roll runs every frame. With PARTICLES 1 and above speed 25, about one frame in 7
-			// spawns dirts at this transform.
+			// The roll runs every frame. With PARTICLES 1, unpaused and above speed 25, about one
+			// frame in 7 spawns dirts at this transform.
 			rand = Random.Range(0, 7);
-			if (rand == 0 & CarControllerV2.Speed > 25 & player_view == 1){
+			if (rand == 0 & CarControllerV2.Speed > 25 & player_view == 1 & !PAUSE.PAUSES){
 
 
 

@@ -27,6 +27,10 @@ SHOW_WATER_LEVEl=0;
 void OnTriggerExit(Collider car2){
 	if (car2.gameObject.tag == "Player"){
 		water_splash__AUDIO.SetActive(false);
+		// Out of shallow water the sign goes; the flood (level 2) stays until its OK.
+		if (SHOW_WATER_LEVEl == 1){
+			SHOW_WATER_LEVEl = 0;
+		}
 	}//if 1
 }
 

@@ -248,6 +248,8 @@ public class weather : MonoBehaviour {
 		
 		   
 		    RenderSettings.fogDensity = 0.03f;
+		   RenderSettings.fogEndDistance = 80;
+		   RenderSettings.fogDensity = 0.02f;
           if (DAYS) 
 		  {	
 		  RenderSettings.fogDensity = 0.003f;
@@ -255,8 +257,6 @@ public class weather : MonoBehaviour {
 		  RenderSettings.fogEndDistance = 40;
 		  }
 			 
-		   RenderSettings.fogEndDistance = 80;
-		   RenderSettings.fogDensity = 0.02f;
 		 
 		}
 		

@@ -205,6 +205,7 @@ public class CareerTests
 		shown.SetActive(false);
 		Host.Frame();
 		Assert.Equal(new[] { region == 1, region == 2, region == 3 }, new[] { c.URAL.activeSelf, c.SYBERIA.activeSelf, c.KAMCHATKA.activeSelf });
+		Assert.Equal(region == 1 ? 1 : 0, Menu.LOCATION_URAL_SELECT);
 		Assert.True(shown.activeSelf);
 		Assert.False(other.activeSelf);
 	}

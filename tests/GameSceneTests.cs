@@ -304,7 +304,7 @@ public class GameSceneTests
 	}
 
 	[Fact]
-	public void ResultScreenForcesTheMainViewOverTheParkingCamera()
+	public void ResultScreenForcesTheMainViewOverTheCabAndParkingCameras()
 	{
 		Left("parking");
 		Build();
@@ -315,7 +315,7 @@ public class GameSceneTests
 		Tick(15);
 		Assert.Equal(1, SmenaKamera.VIEW);
 		Assert.True(main.enabled);
-		Assert.False(Cab(15).enabled);
+		Assert.False(Cab(15).enabled || Cab(2).enabled);
 	}
 
 	// Slip: Escape turned off camera N+1 for trucks 1 to 4 and camera6 in delivery.

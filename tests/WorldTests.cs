@@ -320,7 +320,7 @@ public class WorldTests
 	[Theory]
 	[InlineData(1)]
 	[InlineData(0)]
-	public void ShallowWaterShowsSignStopsDirtAndSplashesWithParticles(int particles)
+	public void ShallowWaterShowsSignUntilLeftStopsDirtAndSplashesWithParticles(int particles)
 	{
 		Menu.TIME_DAY_SELECT = 1; Menu.WEATHER_SUNNY_SELECT = 1;
 		PlayerPrefs.SetInt("PARTICLES", particles); PlayerPrefs.SetInt("PUL", 1);
@@ -337,6 +337,7 @@ public class WorldTests
 		truck.transform.position += new Vector3(0, 0, 10);
 		Host.Frames(30);
 		Assert.Contains(Host.Objects, o => o.name == "dirts(Clone)");
+		Assert.False(w.WATER_LEVEL_SHOW.activeSelf);
 	}
 
 	[Fact]
