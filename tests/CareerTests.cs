@@ -135,7 +135,7 @@ public class CareerTests
 
 	// The rule behind the gate: START lets a race through exactly when the balance covers its fee
 	// and its truck is owned, so a start never leaves the balance below zero. Syberia's indexes 2
-	// and 3 and all of Kamchatka's gates were off (slips 2 and 3).
+	// and 3 and all of Kamchatka's gates were off.
 	[Theory]
 	[InlineData(1)]
 	[InlineData(2)]
@@ -284,7 +284,7 @@ public class CareerTests
 		Assert.Equal(0, PlayerPrefs.GetInt(Keys[ladder]));
 	}
 
-	// Slip 1: Syberia's race 6 left mode 1, so the race scene set up no race and CarChange found no truck.
+	// Regression: Syberia's race 6 left mode 1, so the race scene set up no race and CarChange found no truck.
 	[Fact]
 	public void SyberiaRaceSixSetsUpItsRaceAndTruck()
 	{

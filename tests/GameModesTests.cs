@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 7, jobs 5-8: orientation, delivery, parking and search, as a game scene joins them.</summary>
+/// <summary>Orientation, delivery, parking and search, as a game scene joins them.</summary>
 public class GameModesTests
 {
 	GameObject truck;
@@ -108,7 +108,7 @@ public class GameModesTests
 		Assert.Equal(1, Checkpoint.SOBR);
 	}
 
-	// Slip: RELOAD was hidden in Start and never shown on the time-out screen.
+	// Regression: RELOAD was hidden in Start and never shown on the time-out screen.
 	[Theory]
 	[InlineData("RELOAD", "GAME")]
 	[InlineData("EXIT_TIMEOUT", "Menu")]
@@ -123,7 +123,7 @@ public class GameModesTests
 		Assert.Equal(level, Host.LevelLoaded);
 	}
 
-	// Slip: the clock ran while CHECK < 4 (never raised), so time-out fell on the win screen.
+	// Regression: the clock ran while CHECK < 4 (never raised), so time-out fell on the win screen.
 	[Fact]
 	public void OrientationClockStopsAfterTheFourthFlag()
 	{
@@ -296,7 +296,7 @@ public class GameModesTests
 		Assert.Equal("Found fuel tanks: 2/100", t.FIND_GUI1.text);
 	}
 
-	// Slip: at 100 the labels stopped updating and stayed at 99/100.
+	// Regression: at 100 the labels stopped updating and stayed at 99/100.
 	[Fact]
 	public void SearchHundredthTankShows100()
 	{

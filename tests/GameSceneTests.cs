@@ -318,7 +318,7 @@ public class GameSceneTests
 		Assert.False(Cab(15).enabled || Cab(2).enabled);
 	}
 
-	// Slip: Escape turned off camera N+1 for trucks 1 to 4 and camera6 in delivery.
+	// Regression: Escape turned off camera N+1 for trucks 1 to 4 and camera6 in delivery.
 	[Theory]
 	[InlineData("free", 3, 5)]
 	[InlineData("delivery", 0, 13)]
@@ -335,7 +335,7 @@ public class GameSceneTests
 		Assert.False(Cab(cab).enabled);
 	}
 
-	// Slip: the block that turns the cab cameras off had no delivery line.
+	// Regression: the block that turns the cab cameras off had no delivery line.
 	[Fact]
 	public void Button2TurnsOffTheDeliveryCabCamera()
 	{

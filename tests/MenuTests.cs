@@ -102,7 +102,7 @@ public class MenuTests
 		Restart();
 	}
 
-	// ---------- the jobs
+	// ---------- what a player does in the menu
 
 	[Fact]
 	public void FirstStartGivesCoinsDefaultsLocksAndAppliesThem()
@@ -288,7 +288,7 @@ public class MenuTests
 		Assert.Equal(taps == "Exit" ? 1 : 0, Application.quits);
 	}
 
-	// ---------- rules the jobs rest on
+	// ---------- rules those rest on
 
 	[Theory]
 	[InlineData("LOCATION_URAL", false)]
@@ -303,7 +303,7 @@ public class MenuTests
 		Assert.Equal(!snow, On("WEATHER_RAIN"));
 	}
 
-	// ---------- the slips
+	// ---------- single steps and edge values
 
 	[Fact]
 	public void SutkiStepFromOneToZeroShowsOnlyVeryLow()
