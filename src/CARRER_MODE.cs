@@ -101,7 +101,7 @@ public class CARRER_MODE : MonoBehaviour {
 	// other scripts and keep their values across loads, so they must be cleared here before Update
 	// reads them.
 	RELOAD.SetActive(false);
-	camera.GetComponent<GUILayer>().enabled = true;;
+	camera.GetComponent<GUILayer>().enabled = true;
 	LOADING = 0;
 		
 	// LANGUAGE 1 swaps in the alternate sprites for the time-out and win screens.
@@ -461,7 +461,7 @@ public class CARRER_MODE : MonoBehaviour {
 		if(CheckFinish.FINISH_LINE == 1 && Career.CARRER_MODE > 0 && TIME_OUT == 0)
 		{
 			
-			camera.GetComponent<GUILayer>().enabled = false;;
+			camera.GetComponent<GUILayer>().enabled = false;
 			MOBILEGUI.SetActive(false);
 			
 			// Set together with the camera view and the hidden touch GUI whenever the race ends,
@@ -929,7 +929,7 @@ public class CARRER_MODE : MonoBehaviour {
 			}
 			
 			
-			camera.GetComponent<GUILayer>().enabled = false;;
+			camera.GetComponent<GUILayer>().enabled = false;
 			MOBILEGUI.SetActive(false);
 			
 			

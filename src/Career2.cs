@@ -521,7 +521,7 @@ public class Career2 : MonoBehaviour {
 		// them after the load.
 		if (LOADING == 1) {
 			GUI.skin = main;
-			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), "",(GUIStyle)"Box");
+			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), "","Box");
 			Career.CARRER_MODE=2;
 			
 			Menu.LOCATION_SYBERIA_SELECT=1;

@@ -22,8 +22,8 @@ public class DESTROY_ST : MonoBehaviour {
 				COLIISION = 1;
 				
 				// thePrefab spawns 2 units above the object, the spark thePrefab2 6 units above.
-				GameObject instantiatedPrefab = Instantiate(thePrefab, transform.position + new Vector3(0, 2, 0), transform.rotation) as GameObject;
-				GameObject instantiatedPrefab2 = Instantiate(thePrefab2, transform.position + new Vector3(0, 6, 0), transform.rotation) as GameObject;
+				Instantiate(thePrefab, transform.position + new Vector3(0, 2, 0), transform.rotation);
+				Instantiate(thePrefab2, transform.position + new Vector3(0, 6, 0), transform.rotation);
  
 				gameObject.AddComponent("Rigidbody");
 				gameObject.rigidbody.AddForce(Vector3.up * 10); 

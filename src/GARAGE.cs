@@ -80,7 +80,6 @@ public class GARAGE : MonoBehaviour {
 		QualitySettings.shadowDistance = 50.0f;	
 		// Every visit to this screen starts on the first vehicle, whatever was viewed before.
 		CAR_SELECTOR = 0;
-		int Curr_Money = PlayerPrefs.GetInt("MONEY");
 	}
 	
 	/// <summary>

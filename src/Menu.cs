@@ -454,9 +454,7 @@ void Start()
 		
 		
 		//gui_setting
-		int kkk = PlayerPrefs.GetInt("CONTROLS");
-		Debug.Log(kkk);
-		kkk = Player_Controlss;
+		Debug.Log(PlayerPrefs.GetInt("CONTROLS"));
 		if(PlayerPrefs.GetInt("CONTROLS")== 0)
 			{
 				OPTIONS_CONTROL_WHEEL.SetActive(true);
@@ -622,7 +620,7 @@ void Start()
 				LOADING = 0;
 				
 				// Keeps the device screen on while the menu is open.
-				Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+				Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	

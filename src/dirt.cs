@@ -22,7 +22,6 @@ private RaycastHit hits;
 
 	// Update is called once per frame
 	void Update () {
-	bool condition1=true;
 	if(Time.frameCount % 20 ==0)
 	{
 	// At exactly 18 neither branch runs, so the sound keeps its previous state.
@@ -49,13 +48,13 @@ private RaycastHit hits;
 	{
 	// Daytime without rain uses dirts; rain or night uses dirts_nnight, and both branches can
 	// spawn in one frame.
-	if(weather.DAYSS == condition1 & !weather.RAINS)
+	if(weather.DAYSS & !weather.RAINS)
 	{
-	GameObject tewl = Instantiate(dirts, transform.position, transform.rotation) as GameObject;
+	Instantiate(dirts, transform.position, transform.rotation);
 	}
 	if(weather.RAINS || weather.NIGHTT)
 	{
-	GameObject tewl = Instantiate(dirts_nnight, transform.position, transform.rotation) as GameObject;
+	Instantiate(dirts_nnight, transform.position, transform.rotation);
 	}
 	}
 	}

@@ -68,7 +68,6 @@ private int car_select;
 	
 	// Update is called once per frame
 	void Update () {
-			bool f=true;
 				// This block runs only every 10th frame. The button colour, the static mirror and
 				// the button visibility can lag a click by up to 9 frames.
 				if (Time.frameCount%10 == 0){
@@ -129,7 +128,7 @@ if(Physics.Raycast(ray, out hit)){
 				car_select = PlayerPrefs.GetInt("SELECT_CAR");
 
 
-				if (SmenaKamera.VIEW==2 & DVOR_Control==f){
+				if (SmenaKamera.VIEW==2 & DVOR_Control){
 				if (car_select==0){
 				sound_source.GetComponent<AudioSource>().enabled=true;}				
 				if (car_select==1){
@@ -229,8 +228,7 @@ if(Physics.Raycast(ray, out hit)){
 			
 
 			
-				// f is always true, so this is the switched-on branch.
-				if (DVOR_Control==f){
+				if (DVOR_Control){
 				if (DOSTAVKA_MODE.DOSTAVKA_MODES==1){
 				wiper2_car12.GetComponent<Animator>().enabled=true;
 				}	

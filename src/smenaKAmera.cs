@@ -91,8 +91,6 @@ camera18.enabled = false;
 }
 void Update()
 {
-    // Constant true, used only to compare enabled flags against.
-    bool condition1=true;
 
 // The view sync below runs once every 15 frames, so a click's full effect can lag up to 15 frames.
 if(Time.frameCount %15 ==0)
@@ -108,7 +106,7 @@ BUTTON_1.GetComponent<Renderer>().enabled = true;
 
     // A click toggles only camera1 and camera2, so camera2 on with camera1 off is the signal to
     // switch to the camera matching the current selection.
-    if (!camera1.enabled & camera2.enabled == condition1) {
+    if (!camera1.enabled & camera2.enabled) {
 	VIEW=2;
 		// CAR_SELECTED 0..10 maps to camera2..camera12; any other value leaves only camera2 on.
 		if(CarChange.CAR_SELECTED == 0)
@@ -206,7 +204,7 @@ camera18.enabled = true;
 
 	// Inverse of the block above: the camera enabled for the current selection is turned off again
 	// once camera1 is back on.
-	if(camera1.enabled == condition1 & !camera2.enabled) {
+	if(camera1.enabled & !camera2.enabled) {
 	VIEW=1;
 		if(CarChange.CAR_SELECTED == 0)
                     {
@@ -410,7 +408,7 @@ return;
 
 // Clicks switch views only outside career mode and while not paused; the ray is cast from the
 // camera currently shown.
-if (Input.GetMouseButtonUp(0) && camera1.enabled == false && camera2.enabled == condition1 &&
+if (Input.GetMouseButtonUp(0) && camera1.enabled == false && camera2.enabled &&
 Career.CARRER_MODE==0 && PAUSE.PAUSES == false) {
 Ray ray = camera2.ScreenPointToRay(Input.mousePosition);
 if (Physics.Raycast(ray, out hits)) {
@@ -429,7 +427,7 @@ return;
 }
 }
 
-if(Input.GetMouseButtonUp(0) && camera1.enabled == condition1 && camera2.enabled == false &&
+if(Input.GetMouseButtonUp(0) && camera1.enabled && camera2.enabled == false &&
 Career.CARRER_MODE == 0 && PAUSE.PAUSES == false)
 {
 Ray ray1 = camera1.ScreenPointToRay(Input.mousePosition);

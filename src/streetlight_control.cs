@@ -17,14 +17,13 @@ public class streetlight_control : MonoBehaviour {
 		
     void Start()
     {		
-    		bool HH = true;
 			DESTROY_ST.COLIISION = 0;
     		SPARK = 0;
     		LIGHT.SetActive(false);
     		SPRITE.SetActive(false);
     		
     		
-    		if(weather.NIGHTT == HH & !weather.DAYSS)
+    		if(weather.NIGHTT & !weather.DAYSS)
     		{
     			PCScript2.enabled = true;
     			PCScript3.enabled = true;
@@ -57,7 +56,6 @@ public class streetlight_control : MonoBehaviour {
 	{
 		
 		
-		bool HH = true;
 		// At 60 fps this runs 4 times a second.
 		if (Time.frameCount % 15 == 0) {
 	 
@@ -70,7 +68,7 @@ public class streetlight_control : MonoBehaviour {
 		
 		}
 		
-	if (weather.NIGHTT == HH & DESTROY_ST.COLIISION == 0) {
+	if (weather.NIGHTT & DESTROY_ST.COLIISION == 0) {
 		
 		// Integer range excludes 65, so each check has a 1-in-65 chance of a spark. At 4 checks a
 		// second that is about one every 16 seconds.
@@ -80,7 +78,7 @@ public class streetlight_control : MonoBehaviour {
 		LIGHT.SetActive(true);
 		
 		if (timer == 1) {
-		GameObject newObject = Instantiate(thePrefab2, transform.position + new Vector3(0,6,0), transform.rotation) as GameObject;
+		Instantiate(thePrefab2, transform.position + new Vector3(0,6,0), transform.rotation);
 		// The light goes dark only until the next check relights it, which gives the flicker.
 		SPRITE.SetActive(false);
 		

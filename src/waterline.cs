@@ -38,8 +38,6 @@ void OnTriggerExit(Collider car2){
 	/// Runs each physics step while a collider stays inside. The parameter hides the car2 field.
 	/// </summary>
 	void OnTriggerStay (Collider car2) {
-bool y=true;
-bool z=true;
 if (car2.gameObject.tag == "Player"){//1
 
 
@@ -104,10 +102,10 @@ else if (CarControllerV2.Speed<15)
 			// Day without rain uses water_splash. Day with rain and night both use
 			// water_splash_night.
 			if (player_view==1){//4
-				if (weather.DAYSS==y & !weather.RAINS){
+				if (weather.DAYSS & !weather.RAINS){
 Instantiate(water_splash, car2.transform.position+rands, transform.rotation);	
 				}//if daynight 1
-				if (weather.DAYSS==y & weather.RAINS==z){
+				if (weather.DAYSS & weather.RAINS){
 Instantiate(water_splash_night, car2.transform.position+rands, transform.rotation);	
 				}//if daynight 1
 				if (weather.NIGHTT){

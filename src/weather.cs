@@ -59,7 +59,6 @@ public class weather : MonoBehaviour {
 
 	void Start () {
 	
-		bool a = true;
 		camera.GetComponent<GUILayer>().enabled = true;
 		TIMER_SHOW = 0;
 		// Language 0 swaps the flood, water-level and damage signs to their English sprites. Any
@@ -211,7 +210,7 @@ public class weather : MonoBehaviour {
 		
 		// This runs after the day and fog blocks, so night without fog always ends with the night
 		// look, even if DAYS is also true.
-		if (NIGHT == a & FOG == false) 
+		if (NIGHT == true & FOG == false) 
 		{	
 		  PTICHKI_night.SetActive(true);
 		  NIGHTLIGHT.SetActive(true);
@@ -295,7 +294,6 @@ public class weather : MonoBehaviour {
 	}
 	void Update () {
 
-bool a = true;
 
 
         // Level 2 is the flooded state. Every frame it shows the flood sign, blocks car control
@@ -399,7 +397,7 @@ bool a = true;
 	 
 		// The wiper state picks the glass texture only off dirt and in rain. Otherwise the texture
 		// already set stays.
-		if (DIRTLINE.ONDIRT == 0 & RAIN == a) 
+		if (DIRTLINE.ONDIRT == 0 & RAIN == true) 
 		{
 	      if (dvorniki.DVOR_Control_static == false)
 		  {

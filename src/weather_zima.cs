@@ -66,7 +66,6 @@ public class weather_zima : MonoBehaviour {
 
 	void Start () {
 	
-	    bool a = true;
 		
 	    // Language 0 swaps the damage sign to its English sprite.
 	    if (PlayerPrefs.GetInt("LANGUAGE") == 0)
@@ -253,7 +252,7 @@ public class weather_zima : MonoBehaviour {
 		}
 		
 		// This runs after the fog block, so night without fog always ends with these values.
-		if (NIGHT == a & FOG == false) 
+		if (NIGHT == true & FOG == false) 
 		{	
 		  NIGHTLIGHT.SetActive(true);
 		  DAYLIGHT.SetActive(false);		
@@ -333,7 +332,6 @@ public class weather_zima : MonoBehaviour {
         }
 	}
 	void Update () {
-bool a = true;
 
 
 
@@ -348,7 +346,7 @@ bool a = true;
 	    }
 	
 	
-		if (DIRTLINE.ONDIRT == 0 & RAIN == a) 
+		if (DIRTLINE.ONDIRT == 0 & RAIN == true) 
 		{
 	      if (dvorniki.DVOR_Control_static == false & NIGHT == false)
 		  {
