@@ -57,8 +57,8 @@ public class Career : MonoBehaviour
 	public static int CARRER_RACE;
 
     /// <summary>
-    /// Set to 1 when a career race is started. Because it is static, it still holds 1 when this
-    /// scene loads again after that race.
+    /// Set to the ladder's number (1 here, 2 in Career2, 3 in Career3) when a career race is
+    /// started. Because it is static, it still holds it when this scene loads again after that race.
     /// </summary>
     public static int CARRER_MODE = 0;
     
@@ -66,7 +66,7 @@ public class Career : MonoBehaviour
 
     int LOADING;
     /// <summary>
-    /// A nonzero CARRER_MODE here means the player arrived from a career race, so daytime weather
+    /// CARRER_MODE 1 here means the player arrived from a career race, so daytime weather
     /// is forced before the flag is cleared.
     /// </summary>
     void Start()
