@@ -232,7 +232,7 @@ public GameObject OPTIONS_COLORFX_ON;
 		
 		private int SYBERIA_STATUS;
 		private int KAMJATKA_STATUS;
-		private AdmobVNTIS_Interstitial xxx;
+		private AdmobVNTIS_Interstitial INTERSTITIAL;
 public GameObject KAMJATKA_LOCK;
 public GameObject KAMJATKA_BUY;
 public GameObject BUY2_NO;
@@ -242,12 +242,12 @@ public GameObject SHOW_SYBERIA_BUY;
 public GameObject BUY1_NO;
 public GameObject BUY1_YES;
 private int KKK;
-private int KK;
+private int TIP_SKIN;
 public static int RAND_PARKING;
 /// <summary>
-/// Draws a full-screen box over everything while a scene is loading. Tip skin: KK picks the skin,
-/// and SOVET7 is the fallback when KK is outside 1 to 10. Every assignment shown here uses
-/// Random.Range(1,11), whose integer form excludes the upper bound, so KK is 1 to 10.
+/// Draws a full-screen box over everything while a scene is loading. TIP_SKIN picks the tip skin,
+/// and SOVET7 is the fallback when TIP_SKIN is outside 1 to 10. Every assignment shown here uses
+/// Random.Range(1,11), whose integer form excludes the upper bound, so TIP_SKIN is 1 to 10.
 /// </summary>
 void OnGUI () {
     	if (LOADING == 1)
@@ -255,16 +255,16 @@ void OnGUI () {
 			GUI.skin = SOVET7;
 			// Each check is independent and at most one matches, so the last matching assignment
 			// wins over the SOVET7 default above.
-			if (KK == 1) {GUI.skin = SOVET1;}
-			if (KK == 2) {GUI.skin = SOVET2;}
-			if (KK == 3) {GUI.skin = SOVET3;}
-			if (KK == 4) {GUI.skin = SOVET4;}
-			if (KK == 5) {GUI.skin = SOVET5;}
-			if (KK == 6) {GUI.skin = SOVET6;}
-			if (KK == 7) {GUI.skin = SOVET7;}
-			if (KK == 8) {GUI.skin = SOVET8;}
-			if (KK == 9) {GUI.skin = SOVET9;}
-			if (KK == 10) {GUI.skin = SOVET10;}
+			if (TIP_SKIN == 1) {GUI.skin = SOVET1;}
+			if (TIP_SKIN == 2) {GUI.skin = SOVET2;}
+			if (TIP_SKIN == 3) {GUI.skin = SOVET3;}
+			if (TIP_SKIN == 4) {GUI.skin = SOVET4;}
+			if (TIP_SKIN == 5) {GUI.skin = SOVET5;}
+			if (TIP_SKIN == 6) {GUI.skin = SOVET6;}
+			if (TIP_SKIN == 7) {GUI.skin = SOVET7;}
+			if (TIP_SKIN == 8) {GUI.skin = SOVET8;}
+			if (TIP_SKIN == 9) {GUI.skin = SOVET9;}
+			if (TIP_SKIN == 10) {GUI.skin = SOVET10;}
 			GUI.Box(new Rect(0,0,Screen.width,Screen.height), string.Empty, "Box");
         }
       
@@ -1779,7 +1779,7 @@ void Start()
 						WEATHER_SUNNY_SELECT = 1;
 							// The loading tip is chosen before the level load starts, so OnGUI can
 							// draw it while the load runs.
-							KK = Random.Range (1,11);
+							TIP_SKIN = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;
@@ -1823,7 +1823,7 @@ void Start()
 					{
 						AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 						WEATHER_FOG_SELECT = 1;
-							KK = Random.Range (1,11);
+							TIP_SKIN = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;
@@ -1864,7 +1864,7 @@ void Start()
 						{
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							WEATHER_SNOW_SELECT = 1;
-							KK = Random.Range (1,11);
+							TIP_SKIN = Random.Range (1,11);
 							LOADING = 1;
 							if(PARKOVKA_MODE.PARKOVKA_MODES == 1)
 							{
@@ -1885,7 +1885,7 @@ void Start()
 						{
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							WEATHER_RAIN_SELECT = 1;
-							KK = Random.Range (1,11);
+							TIP_SKIN = Random.Range (1,11);
 							if(LOCATION_URAL_SELECT == 1)
 							{
 								LOADING = 1;
@@ -1943,7 +1943,7 @@ void Start()
 							TIME_back.SetActive(false);
 							AudioSource.PlayClipAtPoint(engine_sound, new Vector3(0, 1f, -10));
 							LOADING = 1; 
-							KK = Random.Range (1,11);
+							TIP_SKIN = Random.Range (1,11);
 							if(LOCATION_SYBERIA_SELECT == 1)
 							{
 								LOADING = 1;

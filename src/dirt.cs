@@ -4,19 +4,19 @@ using UnityEngine;
 /// Plays dirt sound above speed 18 and spawns dirt effects from this transform.
 /// </summary>
 public class dirt : MonoBehaviour {
-int rand;
+int spawn_tick;
 public GameObject dirt_sound;
 public GameObject dirts;
 public GameObject dirts_nnight;
-int player_view;
+int show_dust;
 private RaycastHit hits;
 
 	// Use this for initialization
 	void Start () {
 	dirt_sound.gameObject.SetActive(false);
-	rand=1;
+	spawn_tick=1;
 	// PUL is read once at Start; a later change takes effect only after reload.
-	player_view = PlayerPrefs.GetInt("PUL");
+	show_dust = PlayerPrefs.GetInt("PUL");
 	
 	}
 
@@ -34,16 +34,16 @@ private RaycastHit hits;
 	dirt_sound.gameObject.SetActive(true);
 	}
 	}
-	if(player_view==1 & PAUSE.PAUSES == false)
+	if(show_dust==1 & PAUSE.PAUSES == false)
 	{
-	// rand cycles 0..11, so an effect spawns at most once every 12 frames, for example 5 per
+	// spawn_tick cycles 0..11, so an effect spawns at most once every 12 frames, for example 5 per
 	// second at 60 fps.
-	rand=rand+1;
-		if(rand >11)
+	spawn_tick=spawn_tick+1;
+		if(spawn_tick >11)
 		{
-			rand=0;
+			spawn_tick=0;
 		}
-	if(rand == 0 && CarControllerV2.Speed > 18  && CarChange.selectScreen == false && 
+	if(spawn_tick == 0 && CarControllerV2.Speed > 18  && CarChange.selectScreen == false && 
 	DIRTLINE.ONDIRT != 1 && CarControllerV2.EngineTORMOZZ != 1)
 	{
 	// Daytime without rain uses dirts; rain or night uses dirts_nnight, and both branches can

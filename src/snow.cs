@@ -22,7 +22,7 @@ public GameObject dirt_sound;
 
 
 
-private int player_view;
+private int show_particles;
 private RaycastHit hits;
 
 	// Use this for initialization
@@ -33,7 +33,7 @@ private RaycastHit hits;
 		rand =1;	
 
 
-		player_view=PlayerPrefs.GetInt("PARTICLES");
+		show_particles=PlayerPrefs.GetInt("PARTICLES");
 
 
 	}
@@ -71,7 +71,7 @@ if (CarControllerV2.Speed > 25) {
 			// The roll runs every frame. With PARTICLES 1, unpaused and above speed 25, about one
 			// frame in 7 spawns dirts at this transform.
 			rand = Random.Range(0, 7);
-			if (rand == 0 & CarControllerV2.Speed > 25 & player_view == 1 & !PAUSE.PAUSES){
+			if (rand == 0 & CarControllerV2.Speed > 25 & show_particles == 1 & !PAUSE.PAUSES){
 
 
 

@@ -19,7 +19,7 @@ public GameObject dirt_sound;
 
 
 
-private int player_view;
+private int show_particles;
 private RaycastHit hits;
 
 	// Use this for initialization
@@ -30,7 +30,7 @@ private RaycastHit hits;
 		rand =1;	
 
 
-		player_view=PlayerPrefs.GetInt("PARTICLES");
+		show_particles=PlayerPrefs.GetInt("PARTICLES");
 
 
 	}
@@ -63,7 +63,7 @@ if (CarControllerV2.Speed > 15) {
 
 		// Particles only spawn when PARTICLES is 1, the game is not paused and the select screen
 		// is off. At speed over 10, one frame in 16 spawns dirts.
-		if(player_view == 1 & !PAUSE.PAUSES){
+		if(show_particles == 1 & !PAUSE.PAUSES){
 
 
 			rand = Random.Range(0, 16);

@@ -13,7 +13,7 @@ public class streetlight_control : MonoBehaviour {
 	public streetlight_control PCScript2;
 	public dist_cow1 PCScript3;
 	
-		int timer;
+		int spark_roll;
 		
     void Start()
     {		
@@ -72,12 +72,12 @@ public class streetlight_control : MonoBehaviour {
 		
 		// Integer range excludes 65, so each check has a 1-in-65 chance of a spark. At 4 checks a
 		// second that is about one every 16 seconds.
-		timer = Random.Range(0,65);
+		spark_roll = Random.Range(0,65);
 		SPRITE.SetActive(true);
 		
 		LIGHT.SetActive(true);
 		
-		if (timer == 1) {
+		if (spark_roll == 1) {
 		Instantiate(thePrefab2, transform.position + new Vector3(0,6,0), transform.rotation);
 		// The light goes dark only until the next check relights it, which gives the flicker.
 		SPRITE.SetActive(false);

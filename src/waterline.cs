@@ -12,16 +12,16 @@ public GameObject water_splash_night;
 
 
 private int rand;
-private Vector3 rands;
+private Vector3 splash_offset;
 public Collider car2;
-private int player_view;
+private int show_particles;
 private float timers;
 public static int SHOW_WATER_LEVEl;
 	// Use this for initialization
 	void Start () {
 SHOW_WATER_LEVEl=0;
 		inwater=0;
-		player_view=PlayerPrefs.GetInt("PARTICLES");
+		show_particles=PlayerPrefs.GetInt("PARTICLES");
 		}
 
 void OnTriggerExit(Collider car2){
@@ -95,21 +95,21 @@ else if (CarControllerV2.Speed<15)
 {water_splash__AUDIO.SetActive(false);}
 
 		if (rand == 0 & CarControllerV2.Speed > 15){//3
-			rands = new Vector3(Random.Range(-0.5f, 0.5f), Random.Range(-1f, 1f), Random.Range(-1f, 1f));
+			splash_offset = new Vector3(Random.Range(-0.5f, 0.5f), Random.Range(-1f, 1f), Random.Range(-1f, 1f));
 
 			
 			
 			// Day without rain uses water_splash. Day with rain and night both use
 			// water_splash_night.
-			if (player_view==1){//4
+			if (show_particles==1){//4
 				if (weather.DAYSS & !weather.RAINS){
-Instantiate(water_splash, car2.transform.position+rands, transform.rotation);	
+Instantiate(water_splash, car2.transform.position+splash_offset, transform.rotation);	
 				}//if daynight 1
 				if (weather.DAYSS & weather.RAINS){
-Instantiate(water_splash_night, car2.transform.position+rands, transform.rotation);	
+Instantiate(water_splash_night, car2.transform.position+splash_offset, transform.rotation);	
 				}//if daynight 1
 				if (weather.NIGHTT){
-Instantiate(water_splash_night, car2.transform.position+rands, transform.rotation);	
+Instantiate(water_splash_night, car2.transform.position+splash_offset, transform.rotation);	
 				}//if daynight 0
 
 		}//4
